@@ -40,5 +40,10 @@ namespace Common.SharedObject
 
             return Name.Equals(other.Name);
         }
+
+        public override int GetHashCode()
+        {
+            return Name.GetHashCode();
+        }
     }
 }

@@ -9,8 +9,6 @@ namespace Common.SharedObject
     public class ContributionMoviesProvider : Data
     {
         public ContributionMoviesProvider() {
-            // Categories is a HashSet, but duplicate names can still coexist because hashing stays
-            // reference based.
             Categories = new HashSet<ContributionMoviesCategory>();
         }
 

@@ -1,0 +1,4 @@
+namespace Common.SharedObject
+{
+    public enum ElementLikedMovieType { AlreadySeenAndMyFavorite, Archived }
+}

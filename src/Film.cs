@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Common.SharedObject
+{
+    [Serializable]
+    [DataContract]
+    public class Film : FilmBase
+    {
+    }
+}

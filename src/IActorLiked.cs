@@ -1,0 +1,9 @@
+using Common.SharedObject.User;
+
+namespace Common.SharedObject
+{
+    public interface IActorLiked
+    {
+        PersonBase Actor { get; }
+    }
+}

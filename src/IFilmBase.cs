@@ -1,0 +1,4 @@
+namespace Common.SharedObject
+{
+    public interface IFilmBase { }
+}

@@ -1,0 +1,7 @@
+namespace Common.SharedObject
+{
+    public interface IMovieLikable
+    {
+        IFilmBase Movie { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using Common.SharedObject.User;
+using System;
+using System.Runtime.Serialization;
+
+namespace Common.SharedObject
+{
+    [Serializable]
+    [DataContract]
+    public class Person : PersonBase
+    {
+    }
+}
