@@ -70,7 +70,7 @@ namespace Common.SharedObject
 
         public bool IsMediumMessageSession()
         {
-            throw new System.NotImplementedException();
+            return SessionIsOpen() && IsInitializeSession();
         }
 
         public string GetConclusionMessageSession()
@@ -94,7 +94,8 @@ namespace Common.SharedObject
 
         public void Perform()
         {
-
+            if (ToOpenSession()) OpenSession();
+            else if (ToCloseSession()) CloseSession();
         }
     }
 }
