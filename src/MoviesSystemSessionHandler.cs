@@ -47,9 +47,7 @@ namespace Common.SharedObject
 
         public string GetBeginMessageSession()
         {
-            string message = string.Empty;
-
-            message = "Super, on peut commencer";
+            string message = "Super, on peut commencer";
             // "|@paragraph@|" is a marker that separates the message into parts before sending.
             message += "|@paragraph@|";
             message += "saisissez un de vos film favoris";
@@ -59,9 +57,7 @@ namespace Common.SharedObject
 
         public string GetMediumMessageSession()
         {
-            string message = string.Empty;
-
-            message = "Super, on peut commencer -------";
+            string message = "Super, on peut commencer -------";
             message += "|@paragraph@|";
             message += "saisissez un de vos film favoris";
 
@@ -75,9 +71,7 @@ namespace Common.SharedObject
 
         public string GetConclusionMessageSession()
         {
-            string message = string.Empty;
-
-            message = "Session terminée";
+            string message = "Session terminée";
             message += "|@paragraph@|";
             message += "Merci de m'avoir accorder votre temps :) ;)";
 
